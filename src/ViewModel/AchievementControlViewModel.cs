@@ -4,7 +4,6 @@ using Windows.UI.Xaml;
 using Torrarex.Solitaire.Localization;
 using Torrarex.Win10.Core.Localization;
 using Torrarex.Win10.Awards.Awards;
-using Torrarex.Win10.Core.Csg;
 using Torrarex.Win10.Core.Mvvm;
 using Torrarex.Win10.Core.Mvvm.Commands;
 using Torrarex.Win10.Core.Navigation;
