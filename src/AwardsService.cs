@@ -133,6 +133,7 @@ namespace Torrarex.Win10.Awards
 			Achievements.Add(new GoodToBeKing(_statistics));
 			Achievements.Add(new ClassicSpeedRun(_statistics));
 			Achievements.Add(new BoardYet(_statistics));
+			Achievements.Add(new AllDeckedOut());
 		}
 
 		private void UpdateAwards(object sender, EventArgs e)

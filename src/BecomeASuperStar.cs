@@ -4,8 +4,7 @@ using Torrarex.Win10.StarClub.Logic;
 namespace Torrarex.Win10.Awards
 {
 	/// <summary>
-	/// Awarded once at least one Star Club world is completed, while progress reports completed
-	/// packs rather than worlds.
+	/// Awarded once at least one Star Club world is completed; progress is the completed world count.
 	/// </summary>
 	public class BecomeASuperStar : ChallengeAwardBase, IAward
 	{
@@ -17,11 +16,7 @@ namespace Torrarex.Win10.Awards
 			_starClubManager = starClubManager;
 		}
 
-		/// <summary>
-		/// This id is the same one BecomeAStar uses, so looking awards up by Id cannot tell the two
-		/// apart.
-		/// </summary>
-		public string Id => "becomeastar";
+		public string Id => "becomeasuperstar";
 		public uint AchievementId => 20;
 		public Dictionary<string, string> Data { get; }
 		public string TitleKey { get; }
@@ -35,7 +30,7 @@ namespace Torrarex.Win10.Awards
 
 		public double GetProgress()
 		{
-			return _starClubManager.UserProgressService.GetComplitedPacksCount();
+			return _starClubManager.UserProgressService.GetComplitedWorldsCount();
 		}
 	}
 }

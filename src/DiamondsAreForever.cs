@@ -30,9 +30,7 @@ namespace Torrarex.Win10.Awards
 
 		public double GetProgress()
 		{
-			// Progress reports the gold medal count, not diamonds, so it can be nonzero while
-			// Check is still false.
-			return _dcStatistic.Gold;
+			return _dcStatistic.Diamond;
 		}
 	}
 }

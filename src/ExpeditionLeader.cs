@@ -22,8 +22,8 @@ namespace Torrarex.Win10.Awards
         public uint AchievementId { get; } = 35;
         public Dictionary<string, string> Data { get; }
         public string TitleKey { get; } = "Medals_ExpeditionLeader";
-        public string AwardedDescriptionKey { get; } = "Medals_ExtremeAltitudeWon";
-        public string UnAwardedDescriptionKey { get; } = "Medals_ExtremeAltitudeWin";
+        public string AwardedDescriptionKey { get; } = "Medals_ExpeditionLeaderWon";
+        public string UnAwardedDescriptionKey { get; } = "Medals_ExpeditionLeaderWin";
 
         /// <summary>
         /// Always reports zero progress.

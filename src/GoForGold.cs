@@ -17,11 +17,8 @@ namespace Torrarex.Win10.Awards
 			_dcStatistic = dcStatistic;
 		}
 
-		/// <summary>
-		/// This id is the same one GoForBronze uses, so the two cannot be told apart by Id.
-		/// </summary>
-		public string Id => "goforbronze";
-		public uint AchievementId => 8;
+		public string Id => "goforgold";
+		public uint AchievementId => 16;
 
 		public Dictionary<string, string> Data { get; }
 		public string TitleKey { get; }

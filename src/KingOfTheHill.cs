@@ -51,9 +51,9 @@ namespace Torrarex.Win10.Awards
             var spider = (_Pr.GetStatisticByMode("Spider") as SpiderStatistic).GamesWon.Value;
             if (spider >= Goal)
                 return Goal;
-            // Below the goal, progress reports the smallest of the three win counts. With FreeCell
-            // 40, Klondike 70 and Spider 5, progress is 5.
-            return Math.Min(Math.Min(freecell , klondike) , spider );
+            // Below the goal, progress reports the largest of the three win counts. With FreeCell
+            // 40, Klondike 70 and Spider 5, progress is 70.
+            return Math.Max(Math.Max(freecell , klondike) , spider );
         }
 
         private Solitaire.GameEnvironmentService.Statistics.IStatistics _statistics;

@@ -6,8 +6,7 @@ using System.Collections.Generic;
 namespace Torrarex.Win10.Awards
 {
     /// <summary>
-    /// Reads wins from the SpiderTwoSuits mode. Goal is never set here, so it keeps the int default
-    /// of zero.
+    /// Met after the first win in the SpiderTwoSuits mode.
     /// </summary>
     public class TwoPieceSilkSuit : SpiderAwardsBase, IAward
     {
@@ -15,6 +14,7 @@ namespace Torrarex.Win10.Awards
 
         public TwoPieceSilkSuit(IStatistics statistics) : base()
         {
+            Goal = 1;
             _statistics = statistics;
         }
         private SpiderStatistic Statistic => _statistics.StatisticPresenter.GetStatisticByMode("SpiderTwoSuits") as SpiderStatistic;
@@ -28,16 +28,13 @@ namespace Torrarex.Win10.Awards
         public string UnAwardedDescriptionKey { get; } = "Medals_2PieceSilkSuitWin";
 
         /// <summary>
-        /// With a goal of zero, Math.Min caps progress at zero.
+        /// Progress is capped at the goal, so 3 wins reports 1.
         /// </summary>
         public double GetProgress()
         {
             return Math.Min(Goal, Statistic.GamesWon.Value);
         }
 
-        /// <summary>
-        /// With a goal of zero, any win count of zero or more meets it.
-        /// </summary>
         public override bool Check()
         {
             return Statistic.GamesWon.Value >= Goal; 
