@@ -68,15 +68,16 @@ namespace Torrarex.Win10.Awards.ViewModel
                     }
                     else
                     {
-                        // Without an online record the tile is always shown as locked. Title and
-                        // update text then come from the award's local resource keys.
-                        var isUnlocked = false;
+                        // Without an online record the tile shows the State that AwardsService
+                        // keeps. Title, description and update text then come from the award's
+                        // local resource keys.
+                        var isUnlocked = award.State == AwardState.Completed;
                         var showProgress = (award.Goal != 0 && !isUnlocked);
                         _achievements.Add(new AchievementTileViewModel()
                         {
                             Id = award.Id,
                             ColorBackground = award.Color,
-                            Description = "SomeText",
+                            Description = LocalizationManager.Instance.GetLocalizedString(isUnlocked ? award.AwardedDescriptionKey : award.UnAwardedDescriptionKey),
                             TitleVisibility = Visibility.Visible,
                             Title = LocalizationManager.Instance.GetLocalizedString(award.TitleKey),
                             UpdateText = LocalizationManager.Instance.GetLocalizedString(award.AwardedDescriptionKey),
