@@ -14,7 +14,7 @@ namespace Torrarex.Win10.Awards
 
 		public GimmeFive(DcStatistic dcStatistic)
 		{
-			Goal = 4;
+			Goal = 5;
 			_dcStatistic = dcStatistic;
 		}
 
@@ -27,8 +27,7 @@ namespace Torrarex.Win10.Awards
 
 		public override bool Check()
 		{
-			// Strictly greater than Goal 4, so a count of 5 is needed to earn it.
-			return _dcStatistic.CountDaysInRow()[1] > Goal;
+			return _dcStatistic.CountDaysInRow()[1] >= Goal;
 		}
 
 		public double GetProgress()

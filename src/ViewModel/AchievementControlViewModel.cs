@@ -80,7 +80,7 @@ namespace Torrarex.Win10.Awards.ViewModel
                             Description = LocalizationManager.Instance.GetLocalizedString(isUnlocked ? award.AwardedDescriptionKey : award.UnAwardedDescriptionKey),
                             TitleVisibility = Visibility.Visible,
                             Title = LocalizationManager.Instance.GetLocalizedString(award.TitleKey),
-                            UpdateText = LocalizationManager.Instance.GetLocalizedString(award.AwardedDescriptionKey),
+                            UpdateText = LocalizationManager.Instance.GetLocalizedString(isUnlocked ? award.AwardedDescriptionKey : award.UnAwardedDescriptionKey),
                             LockedIconVisibility = isUnlocked ? Visibility.Collapsed : Visibility.Visible,
                             UnlockedIconVisibility = isUnlocked ? Visibility.Visible : Visibility.Collapsed,
                             Progress = isUnlocked ? 0 : award.GetProgress(),
