@@ -22,18 +22,18 @@ namespace Torrarex.Win10.Awards
         /// </summary>
         public virtual void UpdateStatus()
         {
-            if (State == "Completed")
+            if (State == AwardState.Completed)
                 return;
             if (Check())
             {
-                State = "Completed";
+                State = AwardState.Completed;
              }
         }
 
         /// <summary>
         /// The state starts as InProgress and is compared by exact string match.
         /// </summary>
-        public virtual string State { get; set; } = "InProgress";
+        public virtual string State { get; set; } = AwardState.InProgress;
        
     }
 }

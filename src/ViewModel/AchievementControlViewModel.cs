@@ -44,7 +44,7 @@ namespace Torrarex.Win10.Awards.ViewModel
                         var isUnlocked = xboxAchievement.ProgressState == AchievementProgressState.Achieved;
                         // This writes back to the shared award object, so each tile built here
                         // changes the State of the award it shows.
-                        award.State = isUnlocked ? "Completed" : "InProgress";
+                        award.State = isUnlocked ? AwardState.Completed : AwardState.InProgress;
                         // A zero Goal hides the progress bar even while locked, and the tile shows
                         // the awarded-date area instead.
                         var showProgress = (award.Goal != 0 && !isUnlocked);
