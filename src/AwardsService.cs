@@ -19,7 +19,7 @@ namespace Torrarex.Win10.Awards
 		private readonly ISolitaireGamePlayFacade _gamePlay;
 		private readonly IStatistics _statistics;
 		private readonly DcStatistic _dcStatistic;
-		private IStarClubManager _starClubManger;
+		private IStarClubManager _starClubManager;
 		private IAchievementsService _achievementsService;
 		private List<IAward> _gameAwards;
 		public List<IAward> Achievements { get; }
@@ -28,13 +28,13 @@ namespace Torrarex.Win10.Awards
 		public AwardsService(IStatistics statistics,
 			ISolitaireGamePlayFacade gamePlay,
 			DcStatistic dcStatistic,
-			IStarClubManager starClubManger,
+			IStarClubManager starClubManager,
 			IAchievementsService achievementsService)
 		{
 			_statistics = statistics;
 			_gamePlay = gamePlay;
 			_dcStatistic = dcStatistic;
-			_starClubManger = starClubManger;
+			_starClubManager = starClubManager;
 			_achievementsService = achievementsService;
 
 			// Subscribing in the constructor ties refreshes to this instance's lifetime; Dispose
@@ -122,8 +122,8 @@ namespace Torrarex.Win10.Awards
 			Achievements.Add(new StriveForPerfection(_dcStatistic));
 			Achievements.Add(new GimmeFive(_dcStatistic));
 
-			Achievements.Add(new BecomeAStar(_starClubManger));
-			Achievements.Add(new BecomeASuperStar(_starClubManger));
+			Achievements.Add(new BecomeAStar(_starClubManager));
+			Achievements.Add(new BecomeASuperStar(_starClubManager));
 
 			Achievements.Add(new JackOfAllTrades(_statistics));
 			Achievements.Add(new FirstOnesFree(_statistics));

@@ -29,10 +29,10 @@ namespace Torrarex.Win10.Awards
         {
             // Both modes are read before the result is known. If either statistic is missing or of
             // another type, the cast gives null and Value throws.
-            var _Pr = _statistics.StatisticPresenter;
-            var sPyramid = (_Pr.GetStatisticByMode("Pyramid") as PyramidStatistic).WonWithKing.Value;
-            var sTriPeaks = (_Pr.GetStatisticByMode("TriPeaks") as TriPeakStatistic).WonWithKing.Value;
-            return sPyramid > 0 && sTriPeaks > 0;
+            var statisticPresenter = _statistics.StatisticPresenter;
+            var pyramidWonWithKing = (statisticPresenter.GetStatisticByMode("Pyramid") as PyramidStatistic).WonWithKing.Value;
+            var triPeaksWonWithKing = (statisticPresenter.GetStatisticByMode("TriPeaks") as TriPeakStatistic).WonWithKing.Value;
+            return pyramidWonWithKing > 0 && triPeaksWonWithKing > 0;
         }
 
         /// <summary>

@@ -27,28 +27,28 @@ namespace Torrarex.Win10.Awards
 
         public override bool Check()
         {
-            var _Pr = _statistics.StatisticPresenter;
+            var statisticPresenter = _statistics.StatisticPresenter;
             // Each check returns as soon as one mode meets the goal, so the later modes are then
             // never read.
-            if ((_Pr.GetStatisticByMode("FreeCell") as FreeCellStatistic).GamesWon.Value >= Goal)
+            if ((statisticPresenter.GetStatisticByMode("FreeCell") as FreeCellStatistic).GamesWon.Value >= Goal)
                 return true;
-            if ((_Pr.GetStatisticByMode("Klondike") as KlondikeStatistic).GamesWon.Value >= Goal)
+            if ((statisticPresenter.GetStatisticByMode("Klondike") as KlondikeStatistic).GamesWon.Value >= Goal)
                 return true;
-            if ((_Pr.GetStatisticByMode("Spider") as SpiderStatistic).GamesWon.Value >= Goal)
+            if ((statisticPresenter.GetStatisticByMode("Spider") as SpiderStatistic).GamesWon.Value >= Goal)
                 return true;
             return false;
         }
 
         public double GetProgress()
         {
-            var _Pr = _statistics.StatisticPresenter;
-            var freecell = (_Pr.GetStatisticByMode("FreeCell") as FreeCellStatistic).GamesWon.Value;
+            var statisticPresenter = _statistics.StatisticPresenter;
+            var freecell = (statisticPresenter.GetStatisticByMode("FreeCell") as FreeCellStatistic).GamesWon.Value;
             if (freecell >= Goal)
                 return Goal;
-            var klondike = (_Pr.GetStatisticByMode("Klondike") as KlondikeStatistic).GamesWon.Value;
+            var klondike = (statisticPresenter.GetStatisticByMode("Klondike") as KlondikeStatistic).GamesWon.Value;
             if (klondike >= Goal)
                 return Goal;
-            var spider = (_Pr.GetStatisticByMode("Spider") as SpiderStatistic).GamesWon.Value;
+            var spider = (statisticPresenter.GetStatisticByMode("Spider") as SpiderStatistic).GamesWon.Value;
             if (spider >= Goal)
                 return Goal;
             // Below the goal, progress reports the largest of the three win counts. With FreeCell
