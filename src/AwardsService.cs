@@ -92,7 +92,7 @@ namespace Torrarex.Win10.Awards
 			Achievements.Add(new SnowfallSuccess(_statistics));
 
 			Achievements.Add(new Entangled(_gamePlay));
-			Achievements.Add(new ItsyBitysySpider(_statistics));
+			Achievements.Add(new ItsyBitsySpider(_statistics));
 			Achievements.Add(new TwoPieceSilkSuit(_statistics));
 			Achievements.Add(new WebSurfing(_statistics));
 

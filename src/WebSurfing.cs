@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace Torrarex.Win10.Awards
 {
     /// <summary>
-    /// Met after 100 wins in the Spider mode, counting the same statistic as ItsyBitysySpider but
+    /// Met after 100 wins in the Spider mode, counting the same statistic as ItsyBitsySpider but
     /// with a higher goal.
     /// </summary>
     public class WebSurfing : SpiderAwardsBase, IAward

@@ -40,7 +40,7 @@ namespace Torrarex.Win10.Awards.Tests
         public void SpiderMedals()
         {
             var game = new Game();
-            var spider = game.Award<ItsyBitysySpider>();
+            var spider = game.Award<ItsyBitsySpider>();
             AssertMetAtGoal(10, 9, spider, wins => game.Statistics.Spider.GamesWon.Value = wins, game.Statistics.Calculate);
             game.Statistics.Spider.GamesWon.Value = 25;
             Assert.Equal(10, spider.GetProgress());

@@ -8,11 +8,11 @@ namespace Torrarex.Win10.Awards
     /// <summary>
     /// Met after 10 wins in the Spider mode.
     /// </summary>
-    public class ItsyBitysySpider : SpiderAwardsBase, IAward
+    public class ItsyBitsySpider : SpiderAwardsBase, IAward
     {
         private readonly IStatistics _statistics;
 
-        public ItsyBitysySpider(IStatistics statistics) : base()
+        public ItsyBitsySpider(IStatistics statistics) : base()
         {
             Goal = 10;
             _statistics = statistics;
