@@ -8,9 +8,9 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class CarefulExcavation : PyramidAwardsBase, IAward
     {
-        private Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private ISolitaireGamePlayFacade _gamePlay;
 
-        public CarefulExcavation(Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public CarefulExcavation(ISolitaireGamePlayFacade gamePlay) : base()
         {
             Goal = 3;
             _gamePlay = gamePlay;

@@ -8,9 +8,9 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class Entangled : SpiderAwardsBase, IAward
     {
-        private readonly Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private readonly ISolitaireGamePlayFacade _gamePlay;
 
-        public Entangled(Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public Entangled(ISolitaireGamePlayFacade gamePlay) : base()
         {
             _gamePlay = gamePlay;
         }

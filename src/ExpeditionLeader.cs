@@ -9,9 +9,9 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class ExpeditionLeader : TriPeaksAwardsBase, IAward
     {
-        private readonly Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private readonly ISolitaireGamePlayFacade _gamePlay;
 
-        public ExpeditionLeader(Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public ExpeditionLeader(ISolitaireGamePlayFacade gamePlay) : base()
         {
             Goal = 14;
             _gamePlay = gamePlay;

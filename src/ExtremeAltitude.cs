@@ -12,10 +12,10 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class ExtremeAltitude : TriPeaksAwardsBase, IAward
     {
-        private readonly Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
-        private readonly Solitaire.GameEnvironmentService.Statistics.IStatistics _statistics;
+        private readonly ISolitaireGamePlayFacade _gamePlay;
+        private readonly IStatistics _statistics;
 
-        public ExtremeAltitude(Solitaire.GameEnvironmentService.Statistics.IStatistics statistics , Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public ExtremeAltitude(IStatistics statistics , ISolitaireGamePlayFacade gamePlay) : base()
         {
             Goal = 100;
             _gamePlay = gamePlay;

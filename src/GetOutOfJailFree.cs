@@ -46,7 +46,7 @@ namespace Torrarex.Win10.Awards
         /// </summary>
         public double GetProgress()
         {
-            return Math.Min(Goal, Statistic.GamesWon.Value); ;
+            return Math.Min(Goal, Statistic.GamesWon.Value);
         }
     }
 }

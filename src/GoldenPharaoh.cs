@@ -13,10 +13,10 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class GoldenPharaoh : PyramidAwardsBase, IAward
     {
-        private readonly Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
-        private readonly Solitaire.GameEnvironmentService.Statistics.IStatistics _statistics;
+        private readonly ISolitaireGamePlayFacade _gamePlay;
+        private readonly IStatistics _statistics;
 
-        public GoldenPharaoh(Solitaire.GameEnvironmentService.Statistics.IStatistics statistics, Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public GoldenPharaoh(IStatistics statistics, ISolitaireGamePlayFacade gamePlay) : base()
         {
             Goal = 100;
             _gamePlay = gamePlay;

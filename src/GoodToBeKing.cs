@@ -10,9 +10,9 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class GoodToBeKing : GeneralAwardsBase, IAward
     {
-        private Solitaire.GameEnvironmentService.Statistics.IStatistics _statistics;
+        private IStatistics _statistics;
 
-        public GoodToBeKing(Solitaire.GameEnvironmentService.Statistics.IStatistics statistics) : base()
+        public GoodToBeKing(IStatistics statistics) : base()
         {
             _statistics = statistics;
         }

@@ -8,9 +8,9 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class IceCastle : KlondikeAwardsBase, IAward
     {
-        private Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private ISolitaireGamePlayFacade _gamePlay;
 
-        public IceCastle(Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public IceCastle(ISolitaireGamePlayFacade gamePlay) : base()
         {
             _gamePlay = gamePlay;
         }

@@ -12,10 +12,10 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class LowAltitude : TriPeaksAwardsBase, IAward
     {
-        private Solitaire.GameEnvironmentService.Statistics.IStatistics _statistics;
-        private Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private IStatistics _statistics;
+        private ISolitaireGamePlayFacade _gamePlay;
 
-        public LowAltitude(Solitaire.GameEnvironmentService.Statistics.IStatistics statistics, Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public LowAltitude(IStatistics statistics, ISolitaireGamePlayFacade gamePlay) : base()
         {
             Goal = 10;
             _statistics = statistics;

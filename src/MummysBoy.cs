@@ -12,10 +12,10 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class MummysBoy : PyramidAwardsBase, IAward
     {
-        private Solitaire.GameEnvironmentService.Statistics.IStatistics _statistics;
-        private Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private IStatistics _statistics;
+        private ISolitaireGamePlayFacade _gamePlay;
 
-        public MummysBoy(Solitaire.GameEnvironmentService.Statistics.IStatistics statistics, Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public MummysBoy(IStatistics statistics, ISolitaireGamePlayFacade gamePlay) : base()
         {
             Goal = 10;
             _gamePlay = gamePlay;

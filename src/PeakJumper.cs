@@ -8,9 +8,9 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class PeakJumper : TriPeaksAwardsBase, IAward
     {
-        private readonly Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private readonly ISolitaireGamePlayFacade _gamePlay;
 
-        public PeakJumper(Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public PeakJumper(ISolitaireGamePlayFacade gamePlay) : base()
         {
             _gamePlay = gamePlay;
         }

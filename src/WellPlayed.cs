@@ -8,9 +8,9 @@ namespace Torrarex.Win10.Awards
     /// </summary>
     public class WellPlayed : GeneralAwardsBase, IAward
     {
-        private Solitaire.GamePlayApi.ISolitaireGamePlayFacade _gamePlay;
+        private ISolitaireGamePlayFacade _gamePlay;
 
-        public WellPlayed(Solitaire.GamePlayApi.ISolitaireGamePlayFacade gamePlay) : base()
+        public WellPlayed(ISolitaireGamePlayFacade gamePlay) : base()
         {
             _gamePlay = gamePlay;
         }
@@ -36,9 +36,7 @@ namespace Torrarex.Win10.Awards
         /// </summary>
         public override bool Check()
         {
-            var res = false;
-            
-            return res;
+            return false;
         }
     }
 }

@@ -53,7 +53,7 @@ namespace Torrarex.Win10.Awards.Awards
         /// </summary>
         public double GetProgress()
         {
-            return System.Math.Min(Goal, KlondikeStatistic.GamesWon.Value);
+            return Math.Min(Goal, KlondikeStatistic.GamesWon.Value);
         }
 
         public override bool Check()

@@ -38,7 +38,7 @@ namespace Torrarex.Win10.Awards.Awards
 		/// </summary>
 		public double GetProgress()
         {
-            return System.Math.Min(Goal, Statistic.GamesWon.Value);
+            return Math.Min(Goal, Statistic.GamesWon.Value);
         }
 
         public override bool Check()
